@@ -1,0 +1,60 @@
+using System;
+
+namespace Evritra.PowerManager.PWMUICtl
+{
+    public partial class GpuInformer : IDisposable
+    {
+        private bool isPureDiscrete = false;
+
+        private unsafe CIntelTurboBoost* m_pTurboBoost;
+        private unsafe CNVIDIAOptimus* m_pNvidiaOptimus;
+
+        public bool IsPureDiscrete()
+        {
+            return this.isPureDiscrete;
+        }
+
+        /// <summary>
+        /// Any non-zero native capability value counts as Optimus.
+        /// </summary>
+        public bool IsOptimus()
+        {
+            unsafe
+            {
+                bool result;
+                byte capable;
+                capable = ((byte)(PWVistaGpu.CNVIDIAOptimusGetIsCapable(this.m_pNvidiaOptimus) == 0 ? 0 : 1));
+                result = capable != 0;
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// A non-capable device always reports false, so the working state is never queried for it.
+        /// </summary>
+        public bool IsWorkingNVIDIA()
+        {
+            unsafe
+            {
+                if (PWVistaGpu.CNVIDIAOptimusGetIsCapable(this.m_pNvidiaOptimus) == 0)
+                {
+                    return false;
+                }
+                bool result;
+                byte working;
+                working = ((byte)(PWVistaGpu.CNVIDIAOptimusGetIsWorking(this.m_pNvidiaOptimus) == 0 ? 0 : 1));
+                result = working != 0;
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Dispose(bool) is not shown in this part of the class.
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

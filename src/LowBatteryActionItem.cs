@@ -1,0 +1,46 @@
+using System;
+
+namespace Evritra.PowerManager.PWMUICtl
+{
+	/// <summary>
+	/// Reports one list of choices for both power sources: the AC and DC getters return the same
+	/// instance, so a change made through one shows up through the other.
+	/// </summary>
+	public class LowBatteryActionItem : ValueWithIndexItem, IDisposable
+	{
+		private bool isCapable;
+		private ValueWithIndex value;
+		private ValueWithIndex GetSettableValue()
+		{
+			return this.value;
+		}
+		public override bool IsCapable()
+		{
+			return this.isCapable;
+		}
+		public override bool CanAccess()
+		{
+			return true;
+		}
+		public override bool CanShowExport()
+		{
+			return false;
+		}
+		public override ValueWithIndex GetSettableValueAC()
+		{
+			return this.value;
+		}
+		public override ValueWithIndex GetSettableValueDC()
+		{
+			return this.value;
+		}
+		protected virtual void Dispose(bool disposing)
+		{
+		}
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

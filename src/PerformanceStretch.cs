@@ -1,0 +1,64 @@
+using System;
+
+namespace Evritra.PowerManager.PWMUICtl
+{
+    public partial class PerformanceStretch : IDisposable
+    {
+        /// <summary>
+        /// Native object; every method dereferences it, so it must be valid before any call.
+        /// </summary>
+        private unsafe CPerformanceStretch* m_pPerformanceStretch; 
+
+        public bool IsCapable()
+        {
+            unsafe
+            {
+                bool result;
+                byte capable;
+                // The native field is read directly, and any non-zero value means capable.
+                capable = ((byte)(m_pPerformanceStretch->isCapable == 0 ? 0 : 1));
+                result = capable != 0;
+                return result;
+            }
+        }
+
+        public bool IsEnabled()
+        {
+            unsafe
+            {
+                bool result;
+                byte enabled;
+                // Any non-zero idle-state value counts as enabled.
+                enabled = (byte)(PWVistaGpu.CPerformanceStretchIsIdleStateEnabled(m_pPerformanceStretch) == 0 ? 0 : 1);
+                result = enabled != 0;
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Enable and Disable call native code with no capability check, so callers should check
+        /// IsCapable first.
+        /// </summary>
+        public void Enable()
+        {
+            unsafe
+            {
+                PWVistaGpu.CPerformanceStretchEnableIdleState(m_pPerformanceStretch);
+            }
+        }
+
+        public void Disable()
+        {
+            unsafe
+            {
+                PWVistaGpu.CPerformanceStretchDisableIdleState(m_pPerformanceStretch);
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Management;
+using System.Windows.Forms;
+using EvritraHook;
+using access;
+using Evritra.Controller;
+
+namespace Evritra.PowerManager.PWMUICtl
+{
+    /// <summary>
+    /// Settings item for the hibernate timeout, in minutes.
+    /// </summary>
+    public class HiberTimeoutItem : ValueWithRangeItem, IDisposable
+    {
+
+        private bool isCapable;
+        private MinuteValue value;
+
+        public HiberTimeoutItem()
+        {
+            // Support is checked once and cached for IsCapable.
+            if (Hibernate.IsCapable())
+            {
+                isCapable = true;
+            }
+            else
+            {
+                isCapable = false;
+            }
+            // Uses the same 0, 0, 240 arguments as the disk and sleep items, and is created
+            // regardless of support.
+            value = new MinuteValue(0, 0, 240);
+        }
+
+
+
+
+
+        public override bool IsCapable()
+        {
+            return isCapable;
+        }
+
+        public override bool CanAccess()
+        {
+            return (true);
+        }
+
+        public override bool CanShowExport()
+        {
+            return (false);
+        }
+
+        public override ValueWithRange GetSettableValue()
+        {
+            return value;
+        }
+	    protected virtual void Dispose(bool p)
+        {
+	    }
+		public void Dispose()
+        {
+		this.Dispose(true);
+            GC.SuppressFinalize(this);
+	    }
+
+    }
+}
