@@ -16,6 +16,12 @@ namespace Evritra.PowerManager.PWMUICtl
         private bool isCapable;
         private ValueWithIndex value;
 
+        public AirplaneModePlanItem()
+        {
+            this.value = new ValueWithIndex();
+            this.CreateValue();
+        }
+
         private void DestroyInstance()
         {
         }

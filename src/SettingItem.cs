@@ -1,5 +1,21 @@
 namespace Evritra.PowerManager.PWMUICtl
 {
+    /// <summary>
+    /// Base of every setting item: whether this machine supports it, whether it may be accessed,
+    /// and whether it may be shown in an export.
+    /// </summary>
+    public abstract class SettingItem
+    {
+        public abstract bool IsCapable();
+
+        public virtual bool CanAccess()
+        {
+            return true;
+        }
+
+        public abstract bool CanShowExport();
+    }
+
     public abstract class ValueWithIndexItem : SettingItem
     {
         /// <summary>

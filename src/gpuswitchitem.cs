@@ -21,7 +21,7 @@ namespace Evritra.PowerManager.PWMUICtl
 
         private Resource res;
         private bool isCapable;
-        private ValueWithIndex value;
+        private ValueWithIndex value = new ValueWithIndex();
 
         public GpuSwitchItem()
         {

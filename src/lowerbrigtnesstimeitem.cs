@@ -26,8 +26,8 @@ namespace Evritra.PowerManager.PWMUICtl
 
         private Resource res;
         private bool isCapable;
-        private ValueWithIndex valueAC;
-        private ValueWithIndex valueDC;
+        private ValueWithIndex valueAC = new ValueWithIndex();
+        private ValueWithIndex valueDC = new ValueWithIndex();
 
         public LowerBrigtnessTimeItem()
         {
