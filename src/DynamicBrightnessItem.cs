@@ -127,6 +127,12 @@ namespace Evritra.PowerManager.PWMUICtl
         private bool isCapable = false;
         private ValueWithIndex value = new ValueWithIndex();
 
+        public UndockActionItem()
+        {
+            res = new Resource();
+            CreateValue();
+        }
+
         /// <summary>
         /// Adds indices 0 to 2 with string IDs 520 to 522. Each call appends again, and res must be
         /// set before it runs.
@@ -191,6 +197,12 @@ namespace Evritra.PowerManager.PWMUICtl
         private bool isCapable = false;
         private ValueWithIndex value = new ValueWithIndex();
 
+        public CDROMSpeedItem()
+        {
+            res = new Resource();
+            CreateValue();
+        }
+
         /// <summary>
         /// Adds indices 0 to 2 with string IDs 530 to 532. Each call appends again, and res must be
         /// set before it runs.
@@ -252,6 +264,12 @@ namespace Evritra.PowerManager.PWMUICtl
         private bool isCapable = false;
         private ValueWithIndex value = new ValueWithIndex();
 
+        public CPUItem()
+        {
+            res = new Resource();
+            CreateValue();
+        }
+
         /// <summary>
         /// Adds indices 0 and 1 with string IDs 590 and 591.
         /// </summary>
@@ -310,6 +328,12 @@ namespace Evritra.PowerManager.PWMUICtl
         private Resource res;
         private bool isCapable = false;
         private ValueWithIndex value = new ValueWithIndex();
+
+        public PCIBusItem()
+        {
+            res = new Resource();
+            CreateValue();
+        }
 
         /// <summary>
         /// Uses the same string IDs 590 and 591 as CPUItem, so both items show the same two labels.

@@ -21,6 +21,16 @@ namespace Evritra.PowerManager.PWMUICtl
 		private Resource res;
 		private bool isCapable;
 		private ValueWithIndex value;
+		public SystemPerformanceItem()
+		{
+			this.res = new Resource();
+			this.value = new ValueWithIndex();
+			this.CheckCapability();
+			if (this.isCapable)
+			{
+				this.CreateValue();
+			}
+		}
 		/// <summary>
 		/// Simulation mode forces isCapable to true whatever the hardware reports, so the UI can be
 		/// shown without supporting hardware.
@@ -30,7 +40,7 @@ namespace Evritra.PowerManager.PWMUICtl
 			using (PerformanceStretch performanceStretch = new PerformanceStretch())
 			{
 				this.isCapable = performanceStretch.IsCapable();
-				if (Module1.g_bNLSSimMode != 0)
+				if (PWMUICtlDll.g_bNLSSimMode != 0)
 				{
 					this.isCapable = true;
 				}
