@@ -48,6 +48,17 @@ namespace Evritra.PowerManager.PWMUICtl
 				this.lidCloseBeepIsChecked = value;
 			}
 		}
+		/// <summary>
+		/// Loads the state of the machine's beep control.
+		/// </summary>
+		internal void Refresh()
+		{
+			this.isCapable = BeepControl.IsCapable();
+			this.isChecked = BeepControl.IsOn();
+			this.isEnabled = BeepControl.IsEnabled();
+			this.lidCloseBeepIsCapable = BeepControl.LidCloseBeepIsCapable();
+			this.lidCloseBeepIsChecked = BeepControl.LidCloseBeepIsOn();
+		}
 		public override bool IsCapable()
 		{
 			return this.isCapable;
