@@ -15,7 +15,7 @@ namespace Evritra.PowerManager.PWMUICtl
     {
 
         private bool isCapable;
-        private ValueWithIndex value;
+        private ValueWithIndex value = new ValueWithIndex();
 
         public StartMenuItem()
         {

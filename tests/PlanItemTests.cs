@@ -17,6 +17,11 @@ public class PlanItemTests
         Assert.True(new HDDTimeoutItem().IsCapable());
         SimulatedMachine.Load("HardDisk=0");
         Assert.False(new HDDTimeoutItem().IsCapable());
+        SimulatedMachine.Load("StartMenu=1");
+        var startMenu = new StartMenuItem();
+        Assert.True(startMenu.IsCapable());
+        Assert.Equal(0, startMenu.GetSettableValueAC().Count);
+        Assert.Same(startMenu.GetSettableValueAC(), startMenu.GetSettableValueDC());
     }
 
     [Fact]
