@@ -141,8 +141,7 @@ namespace Evritra.PowerManager.PWMUICtl
         {
             for (uint i = 0; i < 3; ++i)
             {
-                String tmp = res.LoadStringW((uint)(520 + i));
-                this.value.Add(i, tmp);
+                this.value.Add(i, res.LoadStringW(520 + i));
             }
         }
 
@@ -211,8 +210,7 @@ namespace Evritra.PowerManager.PWMUICtl
         {
             for (uint i = 0; i < 3; ++i)
             {
-                String tmp = res.LoadStringW((uint)(530 + i));
-                this.value.Add(i, tmp);
+                this.value.Add(i, res.LoadStringW(530 + i));
             }
         }
 
@@ -277,8 +275,7 @@ namespace Evritra.PowerManager.PWMUICtl
         {
             for (uint i = 0; i < 2; ++i)
             {
-                String tmp = res.LoadStringW(590 + i);
-                this.value.Add(i, tmp);
+                this.value.Add(i, res.LoadStringW(590 + i));
             }
         }
 
@@ -342,8 +339,7 @@ namespace Evritra.PowerManager.PWMUICtl
         {
             for (uint i = 0; i < 2; ++i)
             {
-                String tmp = res.LoadStringW(590 + i);
-                this.value.Add(i, tmp);
+                this.value.Add(i, res.LoadStringW(590 + i));
             }
         }
 

@@ -32,12 +32,11 @@ namespace Evritra.PowerManager.PWMUICtl
                 myGlobalEvents.ValueOfLidClose != POWER_ACTION.POWER_ACTION_NONE &&
                 myGlobalEvents.ValueOfLidClose != POWER_ACTION.POWER_ACTION_DOZE;
             
-            bool temp_LidCloseBeepIsCapable = myPowerManagementOptions.BeepPowerCtl.LidCloseBeepIsCapable;
-            bool temp_LidCloseBeepIsChecked = myPowerManagementOptions.BeepPowerCtl.LidCloseBeepIsChecked;
+            bool lidCloseBeepIsChecked = myPowerManagementOptions.BeepPowerCtl.LidCloseBeepIsChecked;
 
             // The checked state is passed by ref into a local copy, so the dialog's result does
             // not reach BeepPowerCtl directly; the Refresh below reloads the stored state.
-            res.ShowAdvancedLidClosedDialog(temp_LidCloseBeepIsCapable, bPopup, ref temp_LidCloseBeepIsChecked);
+            res.ShowAdvancedLidClosedDialog(myPowerManagementOptions.BeepPowerCtl.LidCloseBeepIsCapable, bPopup, ref lidCloseBeepIsChecked);
 
             myPowerManagementOptions.BeepPowerCtl.Refresh();            
         }

@@ -21,11 +21,7 @@ namespace Evritra.PowerManager.PWMUICtl
         {
             unsafe
             {
-                bool result;
-                byte capable;
-                capable = ((byte)(PWVistaGpu.CNVIDIAOptimusGetIsCapable(this.m_pNvidiaOptimus) == 0 ? 0 : 1));
-                result = capable != 0;
-                return result;
+                return PWVistaGpu.CNVIDIAOptimusGetIsCapable(this.m_pNvidiaOptimus) != 0;
             }
         }
 
@@ -40,17 +36,10 @@ namespace Evritra.PowerManager.PWMUICtl
                 {
                     return false;
                 }
-                bool result;
-                byte working;
-                working = ((byte)(PWVistaGpu.CNVIDIAOptimusGetIsWorking(this.m_pNvidiaOptimus) == 0 ? 0 : 1));
-                result = working != 0;
-                return result;
+                return PWVistaGpu.CNVIDIAOptimusGetIsWorking(this.m_pNvidiaOptimus) != 0;
             }
         }
 
-        /// <summary>
-        /// Dispose(bool) is not shown in this part of the class.
-        /// </summary>
         public void Dispose()
         {
             Dispose(true);

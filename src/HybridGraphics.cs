@@ -13,9 +13,7 @@ namespace Evritra.PowerManager.PWMUICtl
         {
             using (PWMUICtlDll pWMUICtlDll = new PWMUICtlDll())
             {
-                string helpFile;
-                helpFile = "PMVPG.HTM";
-                pWMUICtlDll.ShowHelpFile(helpFile);
+                pWMUICtlDll.ShowHelpFile("PMVPG.HTM");
             }
         }
 

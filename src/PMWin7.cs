@@ -18,19 +18,15 @@ namespace Evritra.PowerManager.PWMUICtl
 
         public bool Is7()
         {
-            var theOSVersion = Utilities.theOSVersion();
-
             // True only when the check returns exactly 1; any other result counts as not Windows
             // 7.
-            return Utilities.IsWindows7Version(theOSVersion) == 1 ? true : false;
+            return Utilities.IsWindows7Version(Utilities.theOSVersion()) == 1;
         }
         public bool IsX64()
         {
-            var theOSVersion = Utilities.theOSVersion();
-
             // Same rule as Is7: only a result of exactly 1 means 64-bit. The OS version is read
             // again on every call.
-            return Utilities.IsX64Version(theOSVersion) == 1 ? true : false;
+            return Utilities.IsX64Version(Utilities.theOSVersion()) == 1;
         }
 
         #region Basic IDisposable Services

@@ -13,12 +13,8 @@ namespace Evritra.PowerManager.PWMUICtl
         {
             unsafe
             {
-                bool result;
-                byte capable;
                 // The native field is read directly, and any non-zero value means capable.
-                capable = ((byte)(m_pPerformanceStretch->isCapable == 0 ? 0 : 1));
-                result = capable != 0;
-                return result;
+                return m_pPerformanceStretch->isCapable != 0;
             }
         }
 
@@ -26,12 +22,8 @@ namespace Evritra.PowerManager.PWMUICtl
         {
             unsafe
             {
-                bool result;
-                byte enabled;
                 // Any non-zero idle-state value counts as enabled.
-                enabled = (byte)(PWVistaGpu.CPerformanceStretchIsIdleStateEnabled(m_pPerformanceStretch) == 0 ? 0 : 1);
-                result = enabled != 0;
-                return result;
+                return PWVistaGpu.CPerformanceStretchIsIdleStateEnabled(m_pPerformanceStretch) != 0;
             }
         }
 
