@@ -35,8 +35,8 @@ namespace Evritra.PowerManager.PWMUICtl
         /// </summary>
         private void CreateValue()
         {
-            this.value.Add(0, "");
-            this.value.Add(1, "");
+            this.value.Add(DISABLED, "");
+            this.value.Add(ENABLED, "");
         }
 
         private ValueWithIndex GetSettableValue()

@@ -52,10 +52,10 @@ namespace Evritra.PowerManager.PWMUICtl
 		/// </summary>
 		private void CreateValue()
 		{
-			this.value.Add(0u, this.res.LoadStringW(825u));
-			this.value.Add(1u, this.res.LoadStringW(826u));
-			this.value.Add(2u, this.res.LoadStringW(827u));
-			this.value.Add(3u, this.res.LoadStringW(828u));
+			this.value.Add((uint)SettableValue.MaximumTurbo, this.res.LoadStringW(825u));
+			this.value.Add((uint)SettableValue.Turbo, this.res.LoadStringW(826u));
+			this.value.Add((uint)SettableValue.Balanced, this.res.LoadStringW(827u));
+			this.value.Add((uint)SettableValue.Low, this.res.LoadStringW(828u));
 		}
 		private ValueWithIndex GetSettableValue()
 		{
