@@ -28,7 +28,7 @@ namespace Evritra.PowerManager.PWMUICtl
             return isCapable;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool p)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
 

@@ -72,7 +72,7 @@ namespace Evritra.PowerManager.PWMUICtl
             return this.value;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool p)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
 

@@ -53,7 +53,7 @@ namespace Evritra.PowerManager.PWMUICtl
             }
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool p)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
 

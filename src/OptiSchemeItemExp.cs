@@ -108,7 +108,7 @@ namespace Evritra.PowerManager.PWMUICtl
             return (((byte)num) > 0);
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool p)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
 

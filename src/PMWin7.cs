@@ -30,7 +30,7 @@ namespace Evritra.PowerManager.PWMUICtl
         }
 
         #region Basic IDisposable Services
-        protected virtual void Dispose(bool p)
+        protected virtual void Dispose(bool disposing)
         {
         }
         public void Dispose()

@@ -18,9 +18,9 @@ namespace Evritra.PowerManager.PWMUICtl
         private unsafe CEvent* m_pRapidResumeConfigChangeEvent;
         private unsafe CEvent* m_pRapidResumeDisabledEvent;
 
-        protected virtual void Dispose(bool p)
+        protected virtual void Dispose(bool disposing)
         {
-            if (p)
+            if (disposing)
             {
                 ReleaseManagedResources();
             }

@@ -62,7 +62,7 @@ namespace Evritra.PowerManager.PWMUICtl
         {
             return value;
         }
-	    protected virtual void Dispose(bool p)
+	    protected virtual void Dispose(bool disposing)
         {
 	    }
 		public void Dispose()

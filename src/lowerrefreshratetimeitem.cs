@@ -90,7 +90,7 @@ namespace Evritra.PowerManager.PWMUICtl
         {
             return valueDC;
         }
-	    protected virtual void Dispose(bool p)
+	    protected virtual void Dispose(bool disposing)
         {
 	    }
 		public void Dispose()
