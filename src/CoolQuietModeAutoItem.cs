@@ -45,11 +45,9 @@ namespace Evritra.PowerManager.PWMUICtl
         /// </summary>
         internal unsafe void Apply()
         {
-            bool flag = true;
             if (this.isCapable)
             {
-                int p = (this.isChecked == flag) ? 1 : 0;
-                NativeModule.SetCoolQuietModeAuto(NativeModule.theCoolQuietMode(), p);
+                NativeModule.SetCoolQuietModeAuto(NativeModule.theCoolQuietMode(), this.isChecked ? 1 : 0);
             }
         }
 

@@ -44,11 +44,9 @@ namespace Evritra.PowerManager.PWMUICtl
         /// </summary>
         internal unsafe void Apply()
         {
-            bool flag = true;
             if (this.isCapable)
             {
-                int p = (this.isChecked == flag) ? 1 : 0;
-                NativeModule.SetCoolQuietMode(NativeModule.theCoolQuietMode(), p);
+                NativeModule.SetCoolQuietMode(NativeModule.theCoolQuietMode(), this.isChecked ? 1 : 0);
             }
         }
 

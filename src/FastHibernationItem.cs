@@ -34,18 +34,8 @@ namespace Evritra.PowerManager.PWMUICtl
         {
             if (this.isCapable)
             {
-                int num;
-                if (this.isChecked)
-                {
-                    num = 1;
-                }
-                else
-                {
-                    num = 0;
-                }
-                int p = num;
                 // Fetches the config object on every call instead of holding a reference to it.
-                NativeModule.SetFastHibernation(NativeModule.theIFFSConfig(), p);
+                NativeModule.SetFastHibernation(NativeModule.theIFFSConfig(), this.isChecked ? 1 : 0);
             }
         }
 

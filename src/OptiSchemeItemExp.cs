@@ -33,14 +33,12 @@ namespace Evritra.PowerManager.PWMUICtl
             uint count = 4;
             do
             {
-                string captionStr = this.res.LoadStringW(index + 350);
-                this.valueOptiSchemeAC.Add(index, captionStr);
+                this.valueOptiSchemeAC.Add(index, this.res.LoadStringW(index + 350));
                 index++;
                 count--;
             }
             while (count > 0);
-            string str2 = this.res.LoadStringW(350);
-            this.valueOptiSchemeAC.Add(100, str2);
+            this.valueOptiSchemeAC.Add((uint)SettableValue.AdvancedAtm, this.res.LoadStringW(350));
         }
 
         /// <summary>
@@ -52,14 +50,12 @@ namespace Evritra.PowerManager.PWMUICtl
             uint count = 4;
             do
             {
-                string captionStr = this.res.LoadStringW(index + 350);
-                this.valueOptiSchemeDC.Add(index, captionStr);
+                this.valueOptiSchemeDC.Add(index, this.res.LoadStringW(index + 350));
                 index++;
                 count--;
             }
             while (count > 0);
-            string str2 = this.res.LoadStringW(350);
-            this.valueOptiSchemeDC.Add(100, str2);
+            this.valueOptiSchemeDC.Add((uint)SettableValue.AdvancedAtm, this.res.LoadStringW(350));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -96,16 +92,7 @@ namespace Evritra.PowerManager.PWMUICtl
         [return: MarshalAs(UnmanagedType.U1)]
         public bool AdvancedATMIsCapable()
         {
-            int num;
-            if (NativeModule.IsAdvancedAtmCapable() != 0)
-            {
-                num = 1;
-            }
-            else
-            {
-                num = 0;
-            }
-            return (((byte)num) > 0);
+            return NativeModule.IsAdvancedAtmCapable() != 0;
         }
 
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
