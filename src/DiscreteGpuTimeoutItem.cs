@@ -8,7 +8,7 @@ namespace Evritra.PowerManager.PWMUICtl
 	public class DiscreteGpuTimeoutItem : ValueWithIndexItem, IDisposable
 	{
 		/// <summary>
-		/// Public constant exposed for callers; the shown code never reads it.
+		/// Public constant exposed for callers; nothing in this library reads it.
 		/// </summary>
 		public const uint TIME_NEVER = 9u;
 		private Resource res;

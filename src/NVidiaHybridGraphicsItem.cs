@@ -9,7 +9,7 @@ namespace Evritra.PowerManager.PWMUICtl
 	public class NVidiaHybridGraphicsItem : ValueWithIndexItem, IDisposable
 	{
 		/// <summary>
-		/// Public constant exposed for callers; the shown code never reads it.
+		/// Public constant exposed for callers; nothing in this library reads it.
 		/// </summary>
 		public const uint NVIDIA_GPU = 1u;
 		private Resource res;
