@@ -12,7 +12,7 @@ namespace Evritra.PowerManager.PWMUICtl
 		{
 			unsafe
 			{
-				return (PWMUICtlDll.g_bNLSSimMode != 0) || ((*PWMUICtlDll.theIPMInfo()).getPowerSource() == POWER_SOURCE.PSI_DC && (((*PWMUICtlDll.theIPMInfo()).getAddInProcessSet() & ADD_IN_PROCESS.ADD_IN_PROCESS_ILS) > 0 || ((*PWMUICtlDll.theIPMInfo()).getAddInProcessSet() & ADD_IN_PROCESS.ADD_IN_PROCESS_MFS) > 0 || ((*PWMUICtlDll.theIPMInfo()).getAddInProcessSet() & ADD_IN_PROCESS.ADD_IN_PROCESS_VPS) > 0 || ((*PWMUICtlDll.theIPMInfo()).getAddInProcessSet() & ADD_IN_PROCESS.ADD_IN_PROCESS_VPSMinus4) > 0));
+				return (PWMUICtlDll.g_bNLSSimMode != 0) || (PWMUICtlDll.theIPMInfo()->getPowerSource() == POWER_SOURCE.PSI_DC && ((PWMUICtlDll.theIPMInfo()->getAddInProcessSet() & ADD_IN_PROCESS.ADD_IN_PROCESS_ILS) > 0 || (PWMUICtlDll.theIPMInfo()->getAddInProcessSet() & ADD_IN_PROCESS.ADD_IN_PROCESS_MFS) > 0 || (PWMUICtlDll.theIPMInfo()->getAddInProcessSet() & ADD_IN_PROCESS.ADD_IN_PROCESS_VPS) > 0 || (PWMUICtlDll.theIPMInfo()->getAddInProcessSet() & ADD_IN_PROCESS.ADD_IN_PROCESS_VPSMinus4) > 0));
 			}
 		}
 
