@@ -47,8 +47,7 @@ namespace Evritra.PowerManager.PWMUICtl
 			}
 		}
 		/// <summary>
-		/// Keys 0 to 3 must stay in step with SettableValue, because each key is paired with its
-		/// own resource string.
+		/// Each SettableValue, MaximumTurbo first, is paired with its own resource string.
 		/// </summary>
 		private void CreateValue()
 		{
